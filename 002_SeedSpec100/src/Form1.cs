@@ -54,6 +54,7 @@ namespace SeedSpec
       plot.Show();
 
       dgvComboBox = null;
+      dataArea.BindingContext = BindingContext; // made here: Mono makes it lazily in the first combo edit and ends that edit
 
       // read cursors from resources
       cursors = new List<Byte[]>();
@@ -442,7 +443,7 @@ namespace SeedSpec
       dataArea_SelectionChanged(null, null);
       Rectangle rct = new Rectangle(new Point(0, 0), pickImg.Size);
       Bitmap bmp = new Bitmap(pickImg);
-      picture.pictHSD.BackgroundImage = bmp;
+      picture.pictHSD.BackgroundImage = pickImg;
       picture.pictHSD.DrawToBitmap(bmp, rct);
       dataArea.CurrentCell = dataArea.Rows[selected].Cells[0];
       dataArea_SelectionChanged(null, null);
@@ -864,7 +865,7 @@ namespace SeedSpec
       numary[j].Value = trackary[j].Value;
       textary[j].Text = string.Format("{0:f1}", wavelength[trackary[j].Value - 1]);
       rgbImg = null;
-      buttonRedrawFilt.Enabled = true;
+      buttonRedrawRGB.Enabled = true;
     }
 
     private void trackGain_ValueChanged(object sender, EventArgs e)
@@ -1186,7 +1187,7 @@ namespace SeedSpec
     {
       Contour<Point> point = OpenCV.GetContour(image);
       double[] arysize = OpenCV.GetContourSize(point);
-      double maxarea = arysize.Max();
+      double maxarea = arysize.DefaultIfEmpty().Max();
       double thresh = (double)numMinArea.Value / 100.0;
       double[] arynorm = arysize.Select(i => i / maxarea).ToArray();
       int count = arynorm.Where(i => i >= thresh).Count();
@@ -1283,6 +1284,8 @@ namespace SeedSpec
       dgvCmb.FlatStyle = FlatStyle.Popup;
       dgvCmb.DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton;
       dgvCmb.DisplayStyleForCurrentCellOnly = false;
+      dgvCmb.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+      dgvCmb.FillWeight = 300;
       dataArea.Columns.Insert(dataArea.Columns["dataAreaRenum"].Index, dgvCmb);
       dataArea.Columns.Remove("dataAreaRenum");
       dgvCmb.Name = "dataAreaRenum";
@@ -1431,7 +1434,7 @@ namespace SeedSpec
 
       DataGridViewComboBoxEditingControl combo = (DataGridViewComboBoxEditingControl)sender;
       int rowcount = combo.EditingControlRowIndex;
-      int memcount = Int32.Parse(combo.EditingControlFormattedValue.ToString());
+      int memcount = Int32.Parse(combo.SelectedItem.ToString());
       int index = Array.IndexOf(memary, memcount);
       int bac = memary[rowcount];
       allowEvent = false;

@@ -69,6 +69,9 @@ namespace SeedSpec
 		/// </summary>
 		private void Plot_SizeChanged(object sender, EventArgs e)
 		{	
+			if( form1 == null )
+				return;		// autoscaled in InitializeComponent, before form1 is set
+
 			if( WindowState == FormWindowState.Maximized )
 				form1.Activate();		// get back the input focus if the plot is maximized
 

@@ -14,7 +14,6 @@ using MathNet.Numerics.LinearAlgebra.Double;
 using Emgu.CV;
 using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
-using Emgu.CV.Util;
 
 namespace SQIViewer {
     /// <summary>
@@ -628,7 +627,7 @@ namespace SQIViewer {
 
             // Select save folder
             SaveFileDialog dialog = new SaveFileDialog();
-            dialog.InitialDirectory = folder;
+            dialog.InitialDirectory = Path.GetDirectoryName(hsdfile);
             dialog.Filter = "Data Files (*.dat)|*.dat|All Files (*.*)|*.*";
             dialog.FileName = Path.GetFileName(subname);
             if (dialog.ShowDialog() != DialogResult.OK) return;
@@ -663,7 +662,7 @@ namespace SQIViewer {
 
             // Get the largest contour of all canny components
             Contour<Point> listRoot = OpenCV.GetContour(filtImg);
-            int c1 = listRoot.Count(); 
+            int c1 = OpenCV.GetContourSize(listRoot).Length; 
 
             // Show exeption message
             bool error;
