@@ -100,6 +100,25 @@ namespace Tests
         }
 
         [Fact]
+        public void PageOneBandsByTrackOrTypedWavelength_BrightnessAndRedraw()
+        {
+            Ui.Drop(form, Hyp.Write(dir, "six.hyp", Hyp.Six));
+            TextBox textR = Get<TextBox>("textR");
+            textR.Text = "1500";
+            Ui.Call(form, "textWave_Leave", textR, EventArgs.Empty);
+            Assert.Equal(10, Get<TrackBar>("trackR").Value);        // 1515 nm, the nearest band
+            Assert.Equal("1515.0", textR.Text);
+            Assert.True(Get<Button>("buttonRedrawRGB").Enabled);
+            Ui.Raise(form, "buttonRedraw_Click");
+            double r = Read(30, 30, Hyp.Six)[9];
+            Assert.Equal((int)(r * 2.55), ((Bitmap)form.picture.pictHSD.BackgroundImage).GetPixel(30, 30).R);
+
+            Get<TrackBar>("trackGain").Value = 5;
+            Assert.Equal("2.00", Get<TextBox>("textGain").Text);
+            Assert.Equal((int)(r * 2 * 2.55), ((Bitmap)form.picture.pictHSD.BackgroundImage).GetPixel(30, 30).R);
+        }
+
+        [Fact]
         public void InvalidFileAlerts_DropDuringAnAnalysisAsksToAbort()
         {
             File.WriteAllBytes(Path.Combine(dir, "cut.hyp"), Hyp.Bytes(60, 40, Hyp.Six).Take(5000).ToArray());
@@ -186,6 +205,7 @@ namespace Tests
 
             DataGridView grid = Get<DataGridView>("dataArea");
             Assert.Equal(new[] { "1", "81" }, new[] { grid[0, 0].Value, grid[1, 0].Value });
+            Assert.True(grid.Columns["dataAreaRenum"].Width > grid.Columns[0].Width);
             grid.CurrentCell = grid[0, 1];
             Bitmap areas = (Bitmap)form.picture.pictHSD.Image;
             Assert.Contains(Enumerable.Range(9, 11), y => areas.GetPixel(5, y).ToArgb() == Color.Magenta.ToArgb());
