@@ -52,6 +52,13 @@ namespace Tests
             Assert.True(Image("pictMono").GetPixel(10, 10).R > 40 * Image("pictMono").GetPixel(20, 20).R / 10);
             Assert.Equal(new Size(60, 40), Image("pictClass").Size);
 
+            double v = (float)Hyp.Spectrum(30, 30, Hyp.Six)[12];
+            Get<ComboBox>("comboBand").SelectedIndex = 0;      // 1637 nm: band 13, 1620 nm
+            Assert.Equal(13, Get<NumericUpDown>("numBand").Value);
+            Assert.Equal((int)(v * 2.55), Image("pictMono").GetPixel(30, 30).R);
+            Get<TrackBar>("trackGain").Value = 5;
+            Assert.Equal((int)(v * 2 * 2.55), Image("pictMono").GetPixel(30, 30).R);
+
             Ui.Get<TabControl>(form, "tabImage").SelectedIndex = 2;
             Assert.True(Get<Panel>("panelClass").Visible);
             Assert.False(Get<Panel>("panelMono").Visible);
@@ -73,6 +80,16 @@ namespace Tests
             var alerts = Ui.Answer("OK");
             Ui.Drop(form, Hyp.Write(dir, "none.hyp", new int[0][]));
             Assert.Equal(new[] { "No contour is detected. Please fine-tune the filtering parameters." }, alerts);
+        }
+
+        [Fact]
+        public void TooManySeedsAlert()
+        {
+            int[][] many = Enumerable.Range(0, 55).Select(i => new[] { 6 + 12 * (i % 11), 6 + 12 * (i / 11), 0 }).ToArray();
+            File.WriteAllBytes(Path.Combine(dir, "many.hyp"), Hyp.Bytes(132, 60, many));
+            var alerts = Ui.Answer("OK");
+            Ui.Drop(form, Path.Combine(dir, "many.hyp"));
+            Assert.Equal(new[] { "Too many contours are detected. Please fine-tune the filtering parameters." }, alerts);
         }
 
         [Fact]

@@ -45,13 +45,14 @@ namespace Tests
         }
 
         // load, reference on the seed at (x, y), then to page 3 and track the areas
-        void Track(int[][] seeds, int x, int y)
+        List<string> Track(int[][] seeds, int x, int y)
         {
             Ui.Drop(form, Hyp.Write(dir, "seeds.hyp", seeds));
             Click(x, y);
             Ui.Raise(form, "toolButtonNext_Click");
-            Ui.Answer("OK");
+            var alerts = Ui.Answer("OK");
             Ui.Raise(form, "AutoTrack");
+            return alerts;
         }
 
         static double[] Read(int x, int y, int[][] seeds)
@@ -189,8 +190,9 @@ namespace Tests
         [Fact]
         public void TrackingStoresEachAreaNumberedFromTheTop_SelectedAreaPlotted()
         {
-            Track(Staggered, 40, 10);
+            var alerts = Track(Staggered, 40, 10);
 
+            Assert.Equal(new[] { "Are you sure you want to store the areas enclosed in yellow? Plaese be sure all the stored areas will be cleared." }, alerts);
             Assert.Equal("4", Page);
             Assert.Equal(new[] { new Point(35, 5), new Point(5, 9), new Point(35, 25), new Point(5, 29) },
                          Regions.Regions.Select(r => r.Location));
@@ -215,6 +217,20 @@ namespace Tests
             Assert.False(has(Color.Red));
             plot.checkStDev.Checked = true;
             Assert.True(has(Color.Red));
+        }
+
+        [Fact]
+        public void NoValidPixelInsideTheMarginAlerts()
+        {
+            Ui.Drop(form, Hyp.Write(dir, "six.hyp", Hyp.Six));
+            Click(10, 10);
+            Ui.Raise(form, "toolButtonNext_Click");
+            Get<NumericUpDown>("numMar").Value = 6;
+            var alerts = Ui.Answer("OK", "OK");
+            Ui.Raise(form, "AutoTrack");
+            Assert.Equal("No valid pixels are found inside the contours. Please consider reducing the margin parameter.", alerts[1]);
+            Assert.Equal(0, Regions.Count);
+            Assert.Equal("3", Page);
         }
 
         [Fact]
