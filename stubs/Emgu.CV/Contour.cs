@@ -17,9 +17,9 @@ namespace Emgu.CV
         /// <summary>
         /// The next contour, or null
         /// </summary>
-        public Contour<T> HNext;
+        public Contour<T> HNext { get; internal set; }
 
-        public Contour(List<Point> vertices)
+        internal Contour(List<Point> vertices)
         {
             points = vertices;
         }
