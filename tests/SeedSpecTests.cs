@@ -120,6 +120,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TypedRangeWavelengthShowsTheNearestBandAfterEnterAndLeave_RedrawStillParsesIt()
+        {
+            Ui.Drop(form, Hyp.Write(dir, "six.hyp", Hyp.Six));
+            Click(10, 10);
+            TextBox textFrom = Get<TextBox>("textFrom");
+            foreach (string typed in new[] { "1910", "1890" })     // a new band, then the same one
+            {
+                textFrom.SelectAll();
+                Ui.Type(textFrom, typed);       // keystrokes, whose undo records Mono keeps
+                Ui.Call(form, "textWave_KeyDown", textFrom, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("1900.0", textFrom.Text);
+                Ui.Call(form, "textWave_Leave", textFrom, EventArgs.Empty);
+                Assert.Equal("1900.0", textFrom.Text);
+                Assert.Equal(21, Get<TrackBar>("trackFrom").Value);
+                Ui.Raise(form, "buttonRedraw_Click");
+            }
+        }
+
+        [Fact]
         public void InvalidFileAlerts_DropDuringAnAnalysisAsksToAbort()
         {
             File.WriteAllBytes(Path.Combine(dir, "cut.hyp"), Hyp.Bytes(60, 40, Hyp.Six).Take(5000).ToArray());

@@ -47,6 +47,16 @@ namespace Tests
         }
 
         /// <summary>
+        /// Type into a text box, over its selection, as the keyboard does: a WM_CHAR message a character
+        /// </summary>
+        public static void Type(TextBox box, string text)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", All);
+            foreach (char c in text)
+                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+        }
+
+        /// <summary>
         /// Answer the dialogs that open, in turn, with the button of each given text; returns the texts of the alerts answered
         /// </summary>
         public static List<string> Answer(params string[] buttons)

@@ -792,7 +792,7 @@ namespace SeedSpec
       int nr = trackary[j].Value - 1;
       string tx = textary[j].Text;
       int nx = Themis.CalcBand(wavelength, nr, tx);
-      textary[j].Undo();
+      textary[j].Text = string.Format("{0:f1}", wavelength[nx]);
       trackary[j].Value = nx + 1;
     }
 
