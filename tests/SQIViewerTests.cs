@@ -204,6 +204,7 @@ namespace Tests
             Assert.Equal(90, MathnetPlus.SpecAngle(11, 10, 11), 6);
             Assert.True(MathnetPlus.SpecAngle(20, 10, 20) < 180);
             Assert.True(MathnetPlus.SpecAngle(10, 20, 10) > 180);
+            Assert.Equal(180, MathnetPlus.SpecAngle(30, 36, 42), 6);     // a straight line, whose cosine rounds past -1
         }
     }
 }

@@ -93,6 +93,10 @@ namespace Tests
 
             Ui.Call(plot, "WriteCoor", 0, 0);
             Assert.Equal("( λ= 1200.0, R= 100.0 % )", Ui.Get<ToolStripStatusLabel>(plot, "labelCoor").Text);
+            Ui.Call(plot, "WriteCoor", plot.pictPlot.Width + 40, 0);     // dragged beyond the plot: its edge
+            Assert.Equal("( λ= 2565.0, R= 100.0 % )", Ui.Get<ToolStripStatusLabel>(plot, "labelCoor").Text);
+            Ui.Call(plot, "WriteCoor", -40, 0);
+            Assert.Equal("( λ= 1200.0, R= 100.0 % )", Ui.Get<ToolStripStatusLabel>(plot, "labelCoor").Text);
             Ui.Call(form.picture, "WriteCoor", 10, 20);
             Assert.Equal("( 010, 020 )", form.picture.labelCoor.Text);
 
@@ -204,6 +208,10 @@ namespace Tests
             Assert.Equal("2", Page);
             Ui.Raise(form, "toolButtonTop_Click");
             Assert.Equal("1", Page);
+
+            Get<NumericUpDown>("numDiam").Value = 0;     // the reference is the pixel's own spectrum, whose cosine rounds past 1
+            Click(10, 8);
+            Assert.Equal(0, Get<LsPixelHSD>("pixels").Pixels.Single(q => q.X == 10 && q.Y == 8).Angle, 6);
         }
 
         [Fact]

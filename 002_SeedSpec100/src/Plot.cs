@@ -46,6 +46,7 @@ namespace SeedSpec
 			// set X coordinate
 			double p = rev ? 1 - (double)x / (width - 1) : (double)x / (width - 1) ;
 			p *= n - 1;
+			p = Math.Max(0, Math.Min(p, n - 1));		// the cursor dragged beyond the plot stays at its edge
 			double Scr_wave = wave[(int)p];
 
 			// set Y coordinate

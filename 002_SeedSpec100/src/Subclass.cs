@@ -188,7 +188,7 @@ namespace SeedSpec
 			double norm1 = v1.Norm(2);
 			double norm2 = v2.Norm(2);
 
-			double ret = Math.Acos(prod / (norm1 * norm2)) * 180 / Math.PI;
+			double ret = Math.Acos(Math.Max(-1, Math.Min(1, prod / (norm1 * norm2)))) * 180 / Math.PI;	// rounding may put the cosine past -1 or 1
 
 			return ret;
 		}

@@ -44,7 +44,7 @@ namespace SQIViewer
             double dp = vector1.DotProduct(vector2);
             double norms1 = vector1.Norm(2.0);
             double norms2 = vector2.Norm(2.0);
-            double theta = Math.Acos(dp / (norms1 * norms2)) * 180 / Math.PI;
+            double theta = Math.Acos(Math.Max(-1, Math.Min(1, dp / (norms1 * norms2)))) * 180 / Math.PI;  // rounding may put the cosine past -1 or 1
             return theta;
         }
         /// <summary>
