@@ -523,8 +523,8 @@ namespace SQIViewer {
             Graphics g = Graphics.FromImage(bitmap);
             for (int i = 0; i < num; i++) {
                 SolidBrush brush = new SolidBrush(Color.FromName(color[i]));
-                Rectangle list = new Rectangle((int)vars[i], 0, (int)vars[i + 1], height);
-                g.FillRectangle(brush, list);
+                Rectangle rect = new Rectangle((int)vars[i], 0, (int)vars[i + 1], height);
+                g.FillRectangle(brush, rect);
             }
 
             scaleImg = bitmap;
@@ -558,8 +558,8 @@ namespace SQIViewer {
 
             for (int i = 0; i < num; i++) {
                 SolidBrush brush = new SolidBrush(Color.FromName(color[i]));
-                Rectangle list = new Rectangle(0, 0, vars[i], height);
-                g.FillRectangle(brush, list);
+                Rectangle rect = new Rectangle(0, 0, vars[i], height);
+                g.FillRectangle(brush, rect);
             }
 
             pictScaleRatio.Image = bitmap;
@@ -614,11 +614,11 @@ namespace SQIViewer {
         /// [Event] Export SQI as CSV
         /// </summary>
         private void DumpSQI(object sender, EventArgs e) {
-            ToolStripMenuItem[] sender1 = { menuSpatialSQI, menuRegionalSQI };
+            ToolStripMenuItem[] menus = { menuSpatialSQI, menuRegionalSQI };
             string[] tags = { "all", "reg" };
 
             // Initialize backup filename
-            int index = Array.IndexOf(sender1, sender);
+            int index = Array.IndexOf(menus, sender);
             string folder = Path.GetDirectoryName(hsdfile);
             folder = Path.Combine(
                  folder, Path.GetFileNameWithoutExtension(hsdfile)
@@ -645,7 +645,7 @@ namespace SQIViewer {
         #endregion
 
         //================================================================
-        // Processing Menu/Tracking0
+        // Tracking
         //================================================================
         #region
 
@@ -660,16 +660,16 @@ namespace SQIViewer {
             // Clear previous data
             regions.Clear();
 
-            // Get the largest contour of all canny components
-            Contour<Point> listRoot = OpenCV.GetContour(filtImg);
-            int c1 = OpenCV.GetContourSize(listRoot).Length; 
+            // Get the external contours of the filter image
+            Contour<Point> contour = OpenCV.GetContour(filtImg);
+            int count = OpenCV.GetContourSize(contour).Length; 
 
             // Show exeption message
             bool error;
             int msgtype; 
-            error = (c1 == 0);
+            error = (count == 0);
             msgtype = (error) ?  2 : 0;
-            error = (c1 > maxpick);
+            error = (count > maxpick);
             msgtype = (error) ? 3 : msgtype;
             if (msgtype != 0) {
                 General.ShowAlert(msgtype);
@@ -682,28 +682,28 @@ namespace SQIViewer {
 
             // Final check by contour size
             double factor = 0.2f;
-            double max = OpenCV.GetContourSize(listRoot).Max();
+            double max = OpenCV.GetContourSize(contour).Max();
             double min = max * factor;
             double dist; 
             int xmin, ymin, xmax, ymax;
 
-            for (; listRoot != null; listRoot = listRoot.HNext) {
-                Rectangle rect = listRoot.BoundingRectangle;
+            for (; contour != null; contour = contour.HNext) {
+                Rectangle rect = contour.BoundingRectangle;
                 xmin = rect.X;  ymin = rect.Y;
                 xmax = xmin + rect.Width;  ymax = ymin + rect.Height;
 
-                if (listRoot.Area < min) continue;
+                if (contour.Area < min) continue;
                 if (ymin < 5) continue;
 
                 // Initialize values
                 LsPixelSQI list = new LsPixelSQI();
 
                 // Add pixel to the list
-                for(int i1 = xmin; i1 < xmax; i1++) {
-                    for(int i2 = ymin; i2 < ymax; i2++) {
-                        dist = listRoot.Distance(new Point(i1, i2));
+                for(int x = xmin; x < xmax; x++) {
+                    for(int y = ymin; y < ymax; y++) {
+                        dist = contour.Distance(new Point(x, y));
                         if (dist >= 0) {
-                            PixelSQI pixel = new PixelSQI(i1, i2, 360.0, 360.0);
+                            PixelSQI pixel = new PixelSQI(x, y, 360.0, 360.0);
                             list.Add(pixel);
                         }
                     }
@@ -763,7 +763,6 @@ namespace SQIViewer {
         private double[] CalcAveHSD(int[] indices, int xpos, int ypos, int dia) {
 
             // Initialize values
-            Func<double, double> fx;
             List<double[]> matrix = new List<double[]>();
 
             double weight, dist, count = 0.0;
@@ -771,22 +770,19 @@ namespace SQIViewer {
             int size;
             int radius;
 
-            // Case 1: dia = 3
             size = pictSQI.Width;
             radius = (dia - 1) / 2;
-            for (int i1 = xpos - radius; i1 <= xpos + radius; i1++) {
-                for (int i2 = ypos - radius; i2 <= ypos + radius; i2++) {
+            for (int x = xpos - radius; x <= xpos + radius; x++) {
+                for (int y = ypos - radius; y <= ypos + radius; y++) {
 
-                    int i = size * i2 + i1;
+                    int i = size * y + x;
                     if (!indices.Contains(i)) continue;
                     
-                    dist = General.Distance(i1 - xpos, i2 - ypos);
+                    dist = General.Distance(x - xpos, y - ypos);
                     weight = Math.Pow(2.0, -dist);
                     count += weight;
                     
-                    hsd = pixels.Pixels[i].HSD; // Load HSD value
-                    fx = (double i0) => { return i0 * weight; };
-                    hsd = pixels.Pixels[i].HSD.Select(fx).ToArray(); // Weighted
+                    hsd = pixels.Pixels[i].HSD.Select(d => d * weight).ToArray(); // Weighted
                     
                     matrix.Add(hsd);
                 }

@@ -17,7 +17,7 @@ namespace SQIViewer {
         /// </summary>
         /// <param name="xpos">X座標</param>
         /// <param name="ypos">Y座標</param>
-        /// <param name="hsd">色相ヒストグラム</param>
+        /// <param name="hsd">ハイパースペクトルデータ</param>
         /// <param name="raw">RawSQI</param>
         /// <param name="ave">AveSQI</param>
         public PixelHSD(int xpos, int ypos, double[] hsd, double raw, double ave) {

@@ -81,7 +81,7 @@ namespace SQIViewer
 
                 csv.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 csv.Close();
                 return false;
@@ -133,7 +133,7 @@ namespace SQIViewer
 
                 csv.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 csv.Close();
                 return false;
@@ -142,24 +142,24 @@ namespace SQIViewer
         }
         public static bool ShowAlert(int num)
         {
-            bool full = true, collapsed = false;
+            bool ok = false;
             string[] text = new string[5] { "An unexpected I/O error occurred.",
                 "No contour is detected. Please fine-tune the filtering parameters.",
                 "Too many contours are detected. Please fine-tune the filtering parameters.",
                 "Are you sure you want to overwrite the existing files?",
                 "Are you sure you want to quit the program?" };
-            bool[] type;
+            bool[] question;
 
-            type = new bool[5] {
+            question = new bool[5] {
                 false, false, false, true, true
             };
 
-            bool buttons = type[num - 1];
-            if (buttons == false)
-                collapsed = MessageBox.Show(text[num - 1], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK;
-            else if (buttons == full)
-                collapsed = MessageBox.Show(text[num - 1], Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
-            return collapsed;
+            bool isQuestion = question[num - 1];
+            if (isQuestion == false)
+                ok = MessageBox.Show(text[num - 1], Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK;
+            else if (isQuestion)
+                ok = MessageBox.Show(text[num - 1], Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
+            return ok;
         }
 
     }

@@ -42,7 +42,7 @@ namespace SQIViewer
                 }
                 data.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return 4;
             }
