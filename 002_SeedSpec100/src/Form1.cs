@@ -34,7 +34,7 @@ namespace SeedSpec
     RegionHSD reference;
     string hsdfile;
     Bitmap rgbImg, filtImg, pickImg, scaleImg;
-    int[] memary;
+    int[] renumTo;
     int maxband; // for VNIR-C=452, SWIR=288
     int maxpick; // 54(max number of kernels per batch)
     int max_x, min_x, max_y, min_y;
@@ -77,8 +77,8 @@ namespace SeedSpec
       scaleImg = new Bitmap(1000, 18);
       maxband = 452;
       wavelength = new double[maxband];
-      double[] hwide = { 1173.1800537109375, 1181.0899658203125, 1189.0, 1196.9100341796875, 1204.8199462890625, 1212.72998046875, 1220.6400146484375, 1228.550048828125, 1236.449951171875, 1244.3599853515625, 1252.27001953125, 1260.1800537109375, 1268.0899658203125, 1276.0, 1283.9100341796875, 1291.8199462890625, 1299.72998046875, 1307.6400146484375, 1315.550048828125, 1323.449951171875, 1331.3599853515625, 1339.27001953125, 1347.1800537109375, 1355.0899658203125, 1363.0, 1370.9100341796875, 1378.8199462890625, 1386.72998046875, 1394.6400146484375, 1402.550048828125, 1410.449951171875, 1418.3599853515625, 1426.27001953125, 1434.1800537109375, 1442.0899658203125, 1450.0, 1457.47998046875, 1464.969970703125, 1472.449951171875, 1479.93994140625, 1487.4200439453125, 1494.9100341796875, 1502.3900146484375, 1509.8699951171875, 1517.3599853515625, 1524.8399658203125, 1532.3299560546875, 1539.81005859375, 1547.300048828125, 1554.780029296875, 1562.260009765625, 1569.75, 1577.22998046875, 1584.719970703125, 1592.199951171875, 1599.68994140625, 1607.1700439453125, 1614.6500244140625, 1622.1400146484375, 1629.6199951171875, 1637.1099853515625, 1644.5899658203125, 1652.0799560546875, 1659.56005859375, 1667.0400390625, 1674.530029296875, 1682.010009765625, 1689.5, 1696.97998046875, 1704.469970703125, 1711.949951171875, 1719.4300537109375, 1726.9200439453125, 1734.4000244140625, 1741.8900146484375, 1749.3699951171875, 1756.8599853515625, 1764.3399658203125, 1771.8199462890625, 1779.31005859375, 1786.7900390625, 1794.280029296875, 1801.760009765625, 1809.25, 1816.72998046875, 1824.1300048828125, 1831.5400390625, 1838.93994140625, 1846.3499755859375, 1853.75, 1861.1500244140625, 1868.56005859375, 1875.9599609375, 1883.3699951171875, 1890.77001953125, 1898.1700439453125, 1905.5799560546875, 1912.97998046875, 1920.3800048828125, 1927.7900390625, 1935.18994140625, 1942.5999755859375, 1950.0, 1957.81005859375, 1965.6300048828125, 1973.43994140625, 1981.25, 1989.06005859375, 1996.8800048828125, 2004.68994140625, 2012.5, 2020.31005859375, 2028.1300048828125, 2035.93994140625, 2043.75, 2051.56005859375, 2059.3798828125, 2067.18994140625, 2075.0, 2082.81005859375, 2090.6298828125, 2098.43994140625, 2106.25, 2114.06005859375, 2121.8798828125, 2129.68994140625, 2137.5, 2145.31005859375, 2153.1298828125, 2160.93994140625, 2168.75, 2176.56005859375, 2184.3798828125, 2192.18994140625, 2200.0, 2207.81005859375, 2215.6298828125, 2223.43994140625, 2231.25, 2239.06005859375, 2246.8798828125, 2254.68994140625, 2262.5, 2270.31005859375, 2278.1298828125, 2285.93994140625, 2293.75, 2301.56005859375, 2309.3798828125, 2317.18994140625, 2325.0, 2332.81005859375, 2340.6298828125, 2348.43994140625, 2356.25, 2364.06005859375, 2371.8798828125, 2379.68994140625, 2387.5, 2395.31005859375, 2403.1298828125, 2410.93994140625, 2418.75, 2426.56005859375, 2434.3798828125, 2442.18994140625, 2450.0, 2457.81005859375, 2465.6298828125, 2473.43994140625, 2481.25, 2489.06005859375, 2496.8798828125, 2504.68994140625, 2512.5, 2520.31005859375, 2528.1298828125, 2535.93994140625, 2543.75, 2551.56005859375, 2559.3798828125, 2567.18994140625, 2575.0, 2582.81005859375, 2590.6298828125, 2598.43994140625, 2606.25, 2614.06005859375, 2621.8798828125, 2629.68994140625, 2637.5, 2645.31005859375, 2653.1298828125, 2660.93994140625, 2668.75, 2676.56005859375, 2684.3798828125, 2692.18994140625, 2700.0, 2707.81005859375, 2715.6298828125, 2723.43994140625, 2731.25, 2739.06005859375, 2746.8798828125, 2754.68994140625, 2762.5, 2770.31005859375, 2778.1298828125, 2785.93994140625, 2793.75, 2801.56005859375, 2809.3798828125, 2817.18994140625, 2825.0, 2832.81005859375, 2840.6298828125, 2848.43994140625, 2856.25, 2864.06005859375, 2871.8798828125, 2879.68994140625, 2887.5, 2895.31005859375, 2903.1298828125, 2910.93994140625, 2918.75, 2926.56005859375, 2934.3798828125, 2942.18994140625, 2950.0, 2957.81005859375, 2965.6298828125, 2973.43994140625, 2981.25, 2989.06005859375, 2996.8798828125, 3004.68994140625, 3012.5, 3020.31005859375, 3028.1298828125, 3035.93994140625, 3043.75, 3051.56005859375, 3059.3798828125, 3067.18994140625, 3075.0, 3082.81005859375, 3090.6298828125, 3098.43994140625, 3106.25, 3114.06005859375, 3121.8798828125, 3129.68994140625, 3137.5, 3145.31005859375 };
-      Array.Copy(hwide, wavelength, hwide.Length);
+      double[] defaultWave = { 1173.1800537109375, 1181.0899658203125, 1189.0, 1196.9100341796875, 1204.8199462890625, 1212.72998046875, 1220.6400146484375, 1228.550048828125, 1236.449951171875, 1244.3599853515625, 1252.27001953125, 1260.1800537109375, 1268.0899658203125, 1276.0, 1283.9100341796875, 1291.8199462890625, 1299.72998046875, 1307.6400146484375, 1315.550048828125, 1323.449951171875, 1331.3599853515625, 1339.27001953125, 1347.1800537109375, 1355.0899658203125, 1363.0, 1370.9100341796875, 1378.8199462890625, 1386.72998046875, 1394.6400146484375, 1402.550048828125, 1410.449951171875, 1418.3599853515625, 1426.27001953125, 1434.1800537109375, 1442.0899658203125, 1450.0, 1457.47998046875, 1464.969970703125, 1472.449951171875, 1479.93994140625, 1487.4200439453125, 1494.9100341796875, 1502.3900146484375, 1509.8699951171875, 1517.3599853515625, 1524.8399658203125, 1532.3299560546875, 1539.81005859375, 1547.300048828125, 1554.780029296875, 1562.260009765625, 1569.75, 1577.22998046875, 1584.719970703125, 1592.199951171875, 1599.68994140625, 1607.1700439453125, 1614.6500244140625, 1622.1400146484375, 1629.6199951171875, 1637.1099853515625, 1644.5899658203125, 1652.0799560546875, 1659.56005859375, 1667.0400390625, 1674.530029296875, 1682.010009765625, 1689.5, 1696.97998046875, 1704.469970703125, 1711.949951171875, 1719.4300537109375, 1726.9200439453125, 1734.4000244140625, 1741.8900146484375, 1749.3699951171875, 1756.8599853515625, 1764.3399658203125, 1771.8199462890625, 1779.31005859375, 1786.7900390625, 1794.280029296875, 1801.760009765625, 1809.25, 1816.72998046875, 1824.1300048828125, 1831.5400390625, 1838.93994140625, 1846.3499755859375, 1853.75, 1861.1500244140625, 1868.56005859375, 1875.9599609375, 1883.3699951171875, 1890.77001953125, 1898.1700439453125, 1905.5799560546875, 1912.97998046875, 1920.3800048828125, 1927.7900390625, 1935.18994140625, 1942.5999755859375, 1950.0, 1957.81005859375, 1965.6300048828125, 1973.43994140625, 1981.25, 1989.06005859375, 1996.8800048828125, 2004.68994140625, 2012.5, 2020.31005859375, 2028.1300048828125, 2035.93994140625, 2043.75, 2051.56005859375, 2059.3798828125, 2067.18994140625, 2075.0, 2082.81005859375, 2090.6298828125, 2098.43994140625, 2106.25, 2114.06005859375, 2121.8798828125, 2129.68994140625, 2137.5, 2145.31005859375, 2153.1298828125, 2160.93994140625, 2168.75, 2176.56005859375, 2184.3798828125, 2192.18994140625, 2200.0, 2207.81005859375, 2215.6298828125, 2223.43994140625, 2231.25, 2239.06005859375, 2246.8798828125, 2254.68994140625, 2262.5, 2270.31005859375, 2278.1298828125, 2285.93994140625, 2293.75, 2301.56005859375, 2309.3798828125, 2317.18994140625, 2325.0, 2332.81005859375, 2340.6298828125, 2348.43994140625, 2356.25, 2364.06005859375, 2371.8798828125, 2379.68994140625, 2387.5, 2395.31005859375, 2403.1298828125, 2410.93994140625, 2418.75, 2426.56005859375, 2434.3798828125, 2442.18994140625, 2450.0, 2457.81005859375, 2465.6298828125, 2473.43994140625, 2481.25, 2489.06005859375, 2496.8798828125, 2504.68994140625, 2512.5, 2520.31005859375, 2528.1298828125, 2535.93994140625, 2543.75, 2551.56005859375, 2559.3798828125, 2567.18994140625, 2575.0, 2582.81005859375, 2590.6298828125, 2598.43994140625, 2606.25, 2614.06005859375, 2621.8798828125, 2629.68994140625, 2637.5, 2645.31005859375, 2653.1298828125, 2660.93994140625, 2668.75, 2676.56005859375, 2684.3798828125, 2692.18994140625, 2700.0, 2707.81005859375, 2715.6298828125, 2723.43994140625, 2731.25, 2739.06005859375, 2746.8798828125, 2754.68994140625, 2762.5, 2770.31005859375, 2778.1298828125, 2785.93994140625, 2793.75, 2801.56005859375, 2809.3798828125, 2817.18994140625, 2825.0, 2832.81005859375, 2840.6298828125, 2848.43994140625, 2856.25, 2864.06005859375, 2871.8798828125, 2879.68994140625, 2887.5, 2895.31005859375, 2903.1298828125, 2910.93994140625, 2918.75, 2926.56005859375, 2934.3798828125, 2942.18994140625, 2950.0, 2957.81005859375, 2965.6298828125, 2973.43994140625, 2981.25, 2989.06005859375, 2996.8798828125, 3004.68994140625, 3012.5, 3020.31005859375, 3028.1298828125, 3035.93994140625, 3043.75, 3051.56005859375, 3059.3798828125, 3067.18994140625, 3075.0, 3082.81005859375, 3090.6298828125, 3098.43994140625, 3106.25, 3114.06005859375, 3121.8798828125, 3129.68994140625, 3137.5, 3145.31005859375 };
+      Array.Copy(defaultWave, wavelength, defaultWave.Length);
       bandnum = General.ArrayTrimEnd(wavelength).Length;
       maxpick = 54;
 
@@ -142,12 +142,12 @@ namespace SeedSpec
       }
 
       // reset track of displayed band
-      for (i = 0; i < 5; i++)
+      for (i = 0; i < trackary.Length; i++)
       {
         trackary[i].Value = trackary[i].Minimum;
       }
       // redraw track of displayed band
-      for (i = 0; i < 5; i++)
+      for (i = 0; i < trackary.Length; i++)
       {
         trackary[i].Value = trackary[i].Maximum;
       }
@@ -162,7 +162,7 @@ namespace SeedSpec
       {
         lambda = new double[] { 1250, 1250, 1250, 1250, 2500 };
       }
-      for (i = 0; i < 5; i++)
+      for (i = 0; i < trackary.Length; i++)
       {
         trackary[i].Value = Themis.CalcBand(wavelength, lambda[i]) + 1;
       }
@@ -226,16 +226,16 @@ namespace SeedSpec
                        "Adjust parameters so that the target objects can be clearly distinguished from the background. Then proceed to the next step.",
                        "Auto-track the object areas by clicking 'Start Object Tracking' button.",
                        "Rearrange the selected area numbers if necessary. Then proceed to the next step to output the data file." };
-      Panel[] panela = { panelStep1, panelStep2, panelStep3, panelStep4 };
+      Panel[] panels = { panelStep1, panelStep2, panelStep3, panelStep4 };
       int spacelen = toolTextTutorial.Width / 7 + 1;
       string s = " " + str[page];
       string t = new String(' ', spacelen);
 
       toolTextTutorial.Text = t + s; // running tutorial text
 
-      foreach (Panel p in panela)
+      foreach (Panel p in panels)
       {
-        p.Visible = Array.IndexOf(panela, p) == page;
+        p.Visible = Array.IndexOf(panels, p) == page;
       }
       toolTextPage.Text = (page + 1).ToString();
       toolButtonTop.Enabled = page > 0;
@@ -310,8 +310,8 @@ namespace SeedSpec
       int res = 0;
       foreach (string fn in files)
       {
-        string extent = Path.GetExtension(fn);
-        if (String.Compare(extent, ".hyp", true) == 0)
+        string ext = Path.GetExtension(fn);
+        if (String.Compare(ext, ".hyp", true) == 0)
         {
           res = Themis.CheckHSDFile(fn, maxband);
           if (res == 0)
@@ -367,29 +367,29 @@ namespace SeedSpec
         /*****
          * Read pixel values
          */
-        int bline = iSamples * bandnum * 4;
+        int stride = iSamples * bandnum * 4;
         int progcnt = 0;
-        int aintvl = 0;
-        byte[] barray = new byte[bline];
-        byte[] bfloat = new byte[4];
+        int pos = 0;
+        byte[] line = new byte[stride];
+        byte[] bytes = new byte[4];
 
         picture.statProgress.Maximum = iSamples * iLines * bandnum;
         picture.statProgress.Visible = true;
         for (int y = 0; y < iLines; y++)
         {
-          barray = brd.ReadBytes(bline);
+          line = brd.ReadBytes(stride);
           for (int x = 0; x < iSamples; x++)
           {
             double[] data = new double[bandnum];
             for (int b = 0; b < bandnum; b++)
             {
-              aintvl = (iSamples * b + x) * 4;
+              pos = (iSamples * b + x) * 4;
               progcnt++;
-              for (int isect = 0; isect < 4; isect++)
+              for (int m = 0; m < 4; m++)
               {
-                bfloat[isect] = barray[aintvl + isect];
+                bytes[m] = line[pos + m];
               }
-              data[b] = BitConverter.ToSingle(bfloat, 0);
+              data[b] = BitConverter.ToSingle(bytes, 0);
             }
             pixels.Add(x, y, data, -1, -1);
           }
@@ -434,8 +434,8 @@ namespace SeedSpec
         return false;
       }
       outfile = saveFileDialog.FileName;
-      bool headerSwitch = false; // false if DISABLED for output of reference spectrum
-      int progInterval = 100;    // every interval updates the progress bar on dataset output
+      bool ellipse = false;      // shape of the valid region: rectangle
+      int validSize = 100;       // size of the valid region, % of each rectangle side
 
       // for proper output of areas
       int selected = dataArea.CurrentCell.RowIndex;
@@ -448,7 +448,7 @@ namespace SeedSpec
       dataArea.CurrentCell = dataArea.Rows[selected].Cells[0];
       dataArea_SelectionChanged(null, null);
 
-      HcDataset d = new HcDataset(hsdfile, rgbImg, filtImg, bmp, headerSwitch, progInterval,
+      HcDataset d = new HcDataset(hsdfile, rgbImg, filtImg, bmp, ellipse, validSize,
                                   wavelength, regions);
       int res = d.Write(outfile, false);
       if (res > 0)
@@ -480,13 +480,13 @@ namespace SeedSpec
         /*****
          * Refresh area image
          */
-        int txt_w = picture.pictHSD.Width, txt_h = picture.pictHSD.Height;
-        img = new Bitmap(txt_w, txt_h);
+        int pictW = picture.pictHSD.Width, pictH = picture.pictHSD.Height;
+        img = new Bitmap(pictW, pictH);
 
         switch (tabInd)
         {
           case 0:  // on RGB imaging
-            double twogain = Double.Parse(textGain.Text);
+            double gain = Double.Parse(textGain.Text);
             int rband = (int)numR.Value - 1;
             int gband = (int)numG.Value - 1;
             int bband = (int)numB.Value - 1;
@@ -495,9 +495,9 @@ namespace SeedSpec
             {
               int x = p.X, y = p.Y;
               double[] data = p.HSD;
-              int R = General.Limit8bit((int)(data[rband] * twogain * 2.55));
-              int G = General.Limit8bit((int)(data[gband] * twogain * 2.55));
-              int B = General.Limit8bit((int)(data[bband] * twogain * 2.55));
+              int R = General.Limit8bit((int)(data[rband] * gain * 2.55));
+              int G = General.Limit8bit((int)(data[gband] * gain * 2.55));
+              int B = General.Limit8bit((int)(data[bband] * gain * 2.55));
               Color color = Color.FromArgb(R, G, B);
               img.SetPixel(x, y, color);
             }
@@ -507,14 +507,14 @@ namespace SeedSpec
             int wscale = scaleImg.Width - 1;
             int wfrom = (int)numFrom.Value - 1;
             int wbands = (int)numTo.Value - wfrom;
-            int wint = 1;
-            double[] wdiffref = new double[wbands];
-            double[] wdiffcur = new double[wbands];
-            Array.Copy(reference.Mean, wfrom, wdiffref, 0, wbands);
+            int interval = 1;
+            double[] refSpec = new double[wbands];
+            double[] curSpec = new double[wbands];
+            Array.Copy(reference.Mean, wfrom, refSpec, 0, wbands);
 
             if (!calc)
             {
-              wint = (int)Math.Ceiling((double)pixels.Count / 100);
+              interval = (int)Math.Ceiling((double)pixels.Count / 100);
               picture.statProgress.Maximum = pixels.Count;
               picture.statProgress.Visible = true;
               this.Enabled = false;
@@ -535,12 +535,12 @@ namespace SeedSpec
               progcnt++;
               if (!calc)
               {
-                Array.Copy(data, wfrom, wdiffcur, 0, wbands);
-                corrval = MathNet.Numerics.Statistics.Correlation.Spearman((IEnumerable<double>)wdiffcur, (IEnumerable<double>)wdiffref);
+                Array.Copy(data, wfrom, curSpec, 0, wbands);
+                corrval = MathNet.Numerics.Statistics.Correlation.Spearman(curSpec, refSpec);
                 p.Corr = corrval;
-                angval = MathnetPlus.SpecAngle(wdiffcur, wdiffref);
+                angval = MathnetPlus.SpecAngle(curSpec, refSpec);
                 p.Angle = angval;
-                if (progcnt % wint == 0)
+                if (progcnt % interval == 0)
                 {
                   picture.statProgress.Value = progcnt;
                 }
@@ -548,9 +548,9 @@ namespace SeedSpec
               }
               Double value = mode ? corrval : angval;
               Double ratio = (value - minscale) / (maxscale - minscale);
-              int width = (int)(wscale * ratio);
-              width = (width < 0) ? 0 : (width > wscale) ? wscale : width;
-              Color color = scaleImg.GetPixel(width, 0);
+              int pos = (int)(wscale * ratio);
+              pos = (pos < 0) ? 0 : (pos > wscale) ? wscale : pos;
+              Color color = scaleImg.GetPixel(pos, 0);
               img.SetPixel(x, y, color);
             }
             calc = true;
@@ -579,17 +579,17 @@ namespace SeedSpec
       {
         return;
       }
-      int txt_w = picture.pictHSD.Width, txt_h = picture.pictHSD.Height;
-      Bitmap img = new Bitmap(txt_w, txt_h);
+      int pictW = picture.pictHSD.Width, pictH = picture.pictHSD.Height;
+      Bitmap img = new Bitmap(pictW, pictH);
       Graphics g = Graphics.FromImage(img);
-      Font fnt = new Font("Tahoma", 9, FontStyle.Regular, GraphicsUnit.Point);
+      Font font = new Font("Tahoma", 9, FontStyle.Regular, GraphicsUnit.Point);
 
       /*****
        * Reference area
        */
       int diam = reference.Rect.Width;
-      Point loca = reference.Rect.Location;
-      DrawCursor(diam, img, loca);
+      Point location = reference.Rect.Location;
+      DrawCursor(diam, img, location);
 
       /*****
        * Extraction areas
@@ -600,27 +600,27 @@ namespace SeedSpec
       drawregs.AddRange(regions); // reference appended to head
       foreach (var r in drawregs.Regions)
       {
-        int rnam = r.Number;
+        int num = r.Number;
         Rectangle rect = r.Rect;
         int x = rect.Location.X;
         int y = rect.Location.Y;
         int w = rect.Width;
         int h = rect.Height;
 
-        Color coldef = (rnam == actRow + 1) ? Color.Magenta : Color.Orange;
-        float wint = (rnam == actRow + 1) ? 2 : 1;
-        Brush brs = new SolidBrush(coldef);
-        Pen pns = new Pen(coldef, wint);
-        if (rnam == 0)
+        Color color = (num == actRow + 1) ? Color.Magenta : Color.Orange;
+        float penWidth = (num == actRow + 1) ? 2 : 1;
+        Brush brush = new SolidBrush(color);
+        Pen pen = new Pen(color, penWidth);
+        if (num == 0)
         {
-          pns.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
-          g.DrawEllipse(pns, x, y, w, h);
+          pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+          g.DrawEllipse(pen, x, y, w, h);
         }
         else
         {
-          pns.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-          g.DrawRectangle(pns, x, y, w, h);
-          g.DrawString(r.Number.ToString(), fnt, brs, x, y + h);
+          pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+          g.DrawRectangle(pen, x, y, w, h);
+          g.DrawString(r.Number.ToString(), font, brush, x, y + h);
         }
       }
       picture.pictHSD.Image = img;
@@ -629,8 +629,8 @@ namespace SeedSpec
     Bitmap DrawCursor(int size, Bitmap image, Point location)
     {
       Cursor cur = General.ReadCursor(cursors, size);
-      int hscr_x = cur.HotSpot.X, hscr_y = cur.HotSpot.Y;
-      int width = (hscr_x + 1) * 2, height = (hscr_y + 1) * 2;
+      int hotX = cur.HotSpot.X, hotY = cur.HotSpot.Y;
+      int width = (hotX + 1) * 2, height = (hotY + 1) * 2;
       int x = location.X, y = location.Y;
       Graphics g = Graphics.FromImage(image);
       Rectangle rect = new Rectangle(x, y, width, height);
@@ -645,23 +645,23 @@ namespace SeedSpec
         return;
       }
       plot.pictPlot.Image = null;
-      double frhw_x = wavelength[0];
-      double tarhw_x = wavelength[bandnum - 1];
+      double firstWave = wavelength[0];
+      double lastWave = wavelength[bandnum - 1];
       double fromRange = Double.Parse(textFrom.Text);
       double toRange = Double.Parse(textTo.Text);
-      int txt_w = plot.pictPlot.Width;
-      int txt_h = plot.pictPlot.Height;
-      Bitmap imageMain = new Bitmap(txt_w, txt_h);
-      Bitmap imagePickStDev = new Bitmap(txt_w, txt_h);
-      Bitmap imagePlot = new Bitmap(txt_w, txt_h);
+      int pictW = plot.pictPlot.Width;
+      int pictH = plot.pictPlot.Height;
+      Bitmap imageMain = new Bitmap(pictW, pictH);
+      Bitmap imagePickStDev = new Bitmap(pictW, pictH);
+      Bitmap imagePlot = new Bitmap(pictW, pictH);
       Graphics gm = Graphics.FromImage(imageMain);
       Graphics gs = Graphics.FromImage(imagePickStDev);
       Graphics gp = Graphics.FromImage(imagePlot);
       Pen penRed = new Pen(Color.Red);
       Pen penGray = new Pen(Color.Gray);
       Pen penYellow = new Pen(Color.Yellow, 2);
-      Brush brkWhite = new SolidBrush(Color.FromArgb(128, Color.White));
-      int fmsg_x = 0, fmsg_y = 0;
+      Brush brushWhite = new SolidBrush(Color.FromArgb(128, Color.White));
+      int prevX = 0, prevY = 0;
 
       /*****
        * Draw all plots individually
@@ -672,47 +672,47 @@ namespace SeedSpec
       drawregs.AddRange(regions); // reference appended to head
       foreach (var r in drawregs.Regions)
       {
-        int rnam = r.Number;
-        double[] ods = r.Mean;
-        double[] osd = r.StDev;
+        int num = r.Number;
+        double[] mean = r.Mean;
+        double[] stdev = r.StDev;
 
-        if (ods != null)
+        if (mean != null)
         {
-          bool isact = (rnam == actRow + 1);
+          bool isActive = (num == actRow + 1);
           for (int band = 0; band < bandnum; band++)
           {
-            int x = (int)((wavelength[band] - frhw_x) * (txt_w - 1) / (tarhw_x - frhw_x));
-            int y = (int)((1 - ods[band] / 100) * (txt_h - 1));
+            int x = (int)((wavelength[band] - firstWave) * (pictW - 1) / (lastWave - firstWave));
+            int y = (int)((1 - mean[band] / 100) * (pictH - 1));
             if (band > 0)
             {
-              if (isact)
+              if (isActive)
               {
-                gm.DrawLine(penYellow, fmsg_x, fmsg_y, x, y);
+                gm.DrawLine(penYellow, prevX, prevY, x, y);
                 if (plot.checkStDev.Checked)
                 {
-                  int y1 = (int)((1 - (ods[band] - osd[band]) / 100) * (txt_h - 1));
+                  int y1 = (int)((1 - (mean[band] - stdev[band]) / 100) * (pictH - 1));
                   y1 = (y1 < 0) ? 0 : y1;
-                  int y2 = (int)((1 - (ods[band] + osd[band]) / 100) * (txt_h - 1));
-                  y2 = (y2 > txt_h - 1) ? txt_h - 1 : y2;
+                  int y2 = (int)((1 - (mean[band] + stdev[band]) / 100) * (pictH - 1));
+                  y2 = (y2 > pictH - 1) ? pictH - 1 : y2;
                   gs.DrawLine(penRed, x, y1, x, y2);
                 }
               }
               else
               {
-                gp.DrawLine(penGray, fmsg_x, fmsg_y, x, y);
+                gp.DrawLine(penGray, prevX, prevY, x, y);
               }
             }
-            fmsg_x = x;
-            fmsg_y = y;
+            prevX = x;
+            prevY = y;
           }
         }
       }
       gp.DrawImage(imagePickStDev, new Point(0, 0));
       gp.DrawImage(imageMain, new Point(0, 0));
-      int xc = (int)((fromRange - frhw_x) * (txt_w - 1) / (tarhw_x - frhw_x));
-      gp.FillRectangle(brkWhite, 0, 0, xc, txt_h);
-      xc = (int)((tarhw_x - toRange) * (txt_w - 1) / (tarhw_x - frhw_x));
-      gp.FillRectangle(brkWhite, txt_w - xc, 0, txt_w, txt_h);
+      int xc = (int)((fromRange - firstWave) * (pictW - 1) / (lastWave - firstWave));
+      gp.FillRectangle(brushWhite, 0, 0, xc, pictH);
+      xc = (int)((lastWave - toRange) * (pictW - 1) / (lastWave - firstWave));
+      gp.FillRectangle(brushWhite, pictW - xc, 0, pictW, pictH);
       plot.pictPlot.Image = imagePlot;
     }
     //
@@ -789,11 +789,11 @@ namespace SeedSpec
       TrackBar[] trackary = { trackR, trackG, trackB, trackFrom, trackTo};
       TextBox[] textary = { textR, textG, textB, textFrom, textTo};
       int j = Array.IndexOf(textary, sender);
-      int nr = trackary[j].Value - 1;
-      string tx = textary[j].Text;
-      int nx = Themis.CalcBand(wavelength, nr, tx);
-      textary[j].Text = string.Format("{0:f1}", wavelength[nx]);
-      trackary[j].Value = nx + 1;
+      int before = trackary[j].Value - 1;
+      string text = textary[j].Text;
+      int band = Themis.CalcBand(wavelength, before, text);
+      textary[j].Text = string.Format("{0:f1}", wavelength[band]);
+      trackary[j].Value = band + 1;
     }
 
     void textWave_KeyDown(object sender, KeyEventArgs e)
@@ -817,8 +817,8 @@ namespace SeedSpec
         return;
       }
       int page = int.Parse(toolTextPage.Text) - 1;
-      var redrw = new Button[] { buttonRedrawRGB, buttonRedrawFilt };
-      redrw[page].Enabled = true;
+      var buttons = new Button[] { buttonRedrawRGB, buttonRedrawFilt };
+      buttons[page].Enabled = true;
     }
 
     private void buttonRedraw_Click(object sender, EventArgs e)
@@ -889,8 +889,8 @@ namespace SeedSpec
       Cursor cur = General.ReadCursor(cursors, size);
       picture.pictHSD.Cursor = cur;
 
-      int hscr_x = cur.HotSpot.X, hscr_y = cur.HotSpot.Y;
-      int width = (hscr_x + 1) * 2, height = (hscr_y + 1) * 2;
+      int hotX = cur.HotSpot.X, hotY = cur.HotSpot.Y;
+      int width = (hotX + 1) * 2, height = (hotY + 1) * 2;
       int w = pictCursor.Width, h = pictCursor.Height;
       int x = (w - width) / 2 - 1, y = (h - height) / 2 - 1;
       Bitmap img = new Bitmap(w, h);
@@ -1065,13 +1065,13 @@ namespace SeedSpec
       // draw each contours over the RGB image for gui window
       Bgr drawOutColor = new Bgr(Color.White);
       Bgr drawInColor = new Bgr(Color.Black);
-      Image<Bgr, Byte> drawImg = new Image<Bgr, byte>((Bitmap)rgbImg);
+      Image<Bgr, Byte> drawImg = new Image<Bgr, byte>(rgbImg);
 
       // trim object areas for extraction
-      Image<Gray, Byte> bniImg = contourImg.Convert<Gray, Byte>();
-      bniImg = bniImg.ThresholdBinary(new Gray(0), new Gray(255));
+      Image<Gray, Byte> binImg = contourImg.Convert<Gray, Byte>();
+      binImg = binImg.ThresholdBinary(new Gray(0), new Gray(255));
 
-      contourImg.Copy(drawImg, bniImg);            // RGB with no margin, part of contour area
+      contourImg.Copy(drawImg, binImg);            // RGB with no margin, part of contour area
       Bitmap result = drawImg.ToBitmap();
       picture.pictContour.Image = result;
       picture.pictContour.Location = new Point(0, 0);
@@ -1087,8 +1087,7 @@ namespace SeedSpec
       // start extraction of pixels
       RemoveAreaAll();
       pickImg = null;
-      int unitcol = result.Width;              // width for image
-      int unitrow = result.Height;
+      int width = result.Width;              // width for image
 
       Contour<Point> cont = OpenCV.GetContour(filtImg);
       double thresh = (double)numMinArea.Value / 100.0;
@@ -1103,35 +1102,35 @@ namespace SeedSpec
       double[] hsdStDev = new double[bandnum];
       List<Double[]> pickedPxsList = new List<Double[]>();
       Double[] pickedPixel;
-      Rectangle bnew;
+      Rectangle rect;
       Color color = Color.FromArgb(128, Color.Yellow);
-      bool mode1 = radioCorr.Checked;
+      bool mode = radioCorr.Checked;
       bool ismember;
-      double thr1 = mode1 ? (double)numCorr.Value : (double)numAngle.Value;
+      double filtThresh = mode ? (double)numCorr.Value : (double)numAngle.Value;
       for (; cont != null; cont = cont.HNext)
       {
         if (cont.Area < vthresh) continue; // skip extraction under vthresh
 
-        bnew = cont.BoundingRectangle;
-        x = bnew.X;
-        y = bnew.Y;
-        endx = x + bnew.Width;
-        endy = y + bnew.Height;
-        int band = 0;
+        rect = cont.BoundingRectangle;
+        x = rect.X;
+        y = rect.Y;
+        endx = x + rect.Width;
+        endy = y + rect.Height;
+        int picked = 0;
         pickedPxsList.Clear();
-        for (int deltax = x; deltax < endx; deltax++)
+        for (int px = x; px < endx; px++)
         {
-          for (int deltay = y; deltay < endy; deltay++)
+          for (int py = y; py < endy; py++)
           {
-            int units = unitcol * deltay + deltax;
-            dist = cont.Distance(new Point(deltax, deltay));
+            int index = width * py + px;
+            dist = cont.Distance(new Point(px, py));
             if (dist >= margin)
             {
-              PixelHSD pixdata = pixels.Pixels[units];
+              PixelHSD pixdata = pixels.Pixels[index];
               if (checkIgnorePx.Checked)
               {
-                double value = mode1 ? (double)pixdata.Corr : (double)pixdata.Angle;
-                ismember = mode1 ? value >= thr1 : value <= thr1;
+                double value = mode ? pixdata.Corr : pixdata.Angle;
+                ismember = mode ? value >= filtThresh : value <= filtThresh;
                 ismember = ismember && (value >= 0); // software-fixed, does not judge invalid px
               }
               else
@@ -1141,10 +1140,10 @@ namespace SeedSpec
               if (ismember)
               {
                 pickedPixel = pixdata.HSD;
-                if (band == 0) count++; // at the first time of the lowest loop
+                if (picked == 0) count++; // at the first time of the lowest loop
                 pickedPxsList.Add(pickedPixel);
-                band++;
-                result.SetPixel(deltax, deltay, color);
+                picked++;
+                result.SetPixel(px, py, color);
               }
             }
           }
@@ -1152,11 +1151,11 @@ namespace SeedSpec
         /*****
          * Collect mean of each band
          */
-        if (band > 0)
+        if (picked > 0)
         {
           Matrix pixmat = MathnetPlus.ListToMatrix(pickedPxsList);
           hsdMean = MathnetPlus.RowMean(pixmat);
-          if (band > 1)
+          if (picked > 1)
           {
             hsdStDev = MathnetPlus.RowStDev(pixmat);
           }
@@ -1164,7 +1163,7 @@ namespace SeedSpec
           {
             Array.Clear(hsdStDev, 0 , bandnum);
           }
-          regions.Add(count, bnew, hsdMean, hsdStDev, band);
+          regions.Add(count, rect, hsdMean, hsdStDev, picked);
         }
       } // loop end of contour points
       picture.pictContour.Visible = false;
@@ -1185,29 +1184,29 @@ namespace SeedSpec
 
     Image<Bgr, byte> ContourImage(Bitmap image)
     {
-      Contour<Point> point = OpenCV.GetContour(image);
-      double[] arysize = OpenCV.GetContourSize(point);
+      Contour<Point> contour = OpenCV.GetContour(image);
+      double[] arysize = OpenCV.GetContourSize(contour);
       double maxarea = arysize.DefaultIfEmpty().Max();
       double thresh = (double)numMinArea.Value / 100.0;
       double[] arynorm = arysize.Select(i => i / maxarea).ToArray();
       int count = arynorm.Where(i => i >= thresh).Count();
-      int errsw = (count == 0) ? 5 : (count > maxpick) ? 6 : 0;
-      if (errsw != 0)
+      int alert = (count == 0) ? 5 : (count > maxpick) ? 6 : 0;
+      if (alert != 0)
       {
-        General.ShowAlert(errsw);
+        General.ShowAlert(alert);
         return null;
       }
       Image<Bgr, Byte> img = new Image<Bgr, Byte>(image.Size);
       Bgr outline = new Bgr(Color.Orange);
       Bgr inline = new Bgr(Color.White);
 
-      img.Draw(point, outline, outline, 1, 1);
-      for (; point != null; point = point.HNext)
+      img.Draw(contour, outline, outline, 1, 1);
+      for (; contour != null; contour = contour.HNext)
       {
-        double area = point.Area;
+        double area = contour.Area;
         if (area >= maxarea * thresh)
         {
-          img.Draw(point.ApproxPoly(0.01), inline, 1); // appr ID'ed point
+          img.Draw(contour.ApproxPoly(0.01), inline, 1); // appr ID'ed point
         }
       }
       return img;
@@ -1215,8 +1214,8 @@ namespace SeedSpec
 
     void RemoveAreaOne(object sender, EventArgs e)
     {
-      int old_count = regions.Count;
-      if (old_count < 2)
+      int count = regions.Count;
+      if (count < 2)
       {
         RemoveAreaAll();
         return;
@@ -1225,7 +1224,7 @@ namespace SeedSpec
       int newselect = 0;
       int selected = dataArea.SelectedRows[0].Index;
 
-      for (int j = old_count - 1; j >= 0; j--)
+      for (int j = count - 1; j >= 0; j--)
       {
         if (selected == j)
         {
@@ -1234,14 +1233,14 @@ namespace SeedSpec
         }
       }
       // refresh numbering
-      old_count = 0;
+      count = 0;
       foreach (var r in regions.Regions)
       {
-        r.Number = ++old_count;
+        r.Number = ++count;
       }
-      if (newselect > old_count - 1)
+      if (newselect > count - 1)
       {
-        newselect = old_count - 1;
+        newselect = count - 1;
       }
       FlashDataGrid(newselect);
     }
@@ -1289,7 +1288,7 @@ namespace SeedSpec
       dataArea.Columns.Insert(dataArea.Columns["dataAreaRenum"].Index, dgvCmb);
       dataArea.Columns.Remove("dataAreaRenum");
       dgvCmb.Name = "dataAreaRenum";
-      memary = new int[numCnt];
+      renumTo = new int[numCnt];
 
       allowEvent = false;
       dataArea.Rows.Clear();
@@ -1299,9 +1298,9 @@ namespace SeedSpec
         string px = r.Pixel.ToString();
         var row = new object[] { no, px, null };
         dataArea.Rows.Add(row);
-        int nor = int.Parse(no);
-        dataArea["dataAreaRenum", nor - 1].Value = no;
-        memary[nor - 1] = nor;
+        int num = int.Parse(no);
+        dataArea["dataAreaRenum", num - 1].Value = no;
+        renumTo[num - 1] = num;
       }
       allowEvent = true;
       if (selected >= 0)
@@ -1320,13 +1319,13 @@ namespace SeedSpec
       LsRegionHSD newlist = new LsRegionHSD();
       int num = regions.Count;
       int subscript;
-      RegionHSD ra;
+      RegionHSD region;
       for (int m = 1; m <= num; m++)
       {
         subscript = Array.IndexOf(order, m);
-        ra = regions.Regions[subscript];
-        ra.Number = m;
-        newlist.Add(ra);
+        region = regions.Regions[subscript];
+        region.Number = m;
+        newlist.Add(region);
       }
       regions = newlist;
       FlashDataGrid(dataArea.SelectedRows[0].Index);
@@ -1336,47 +1335,47 @@ namespace SeedSpec
     private void buttonAutoRenum_Click(object sender, EventArgs e)
     {
       int num = regions.Count;
-      int gc = (int)numCol.Value;
-      int gr = (int)numRow.Value;
-      float x_span = (max_x - min_x) / gc;
-      float y_span = (max_y - min_y) / gr;
+      int cols = (int)numCol.Value;
+      int rows = (int)numRow.Value;
+      float x_span = (max_x - min_x) / cols;
+      float y_span = (max_y - min_y) / rows;
 
-      PointF[] gridpoint = new PointF[gc * gr];
-      double[] distarray = new double[gc * gr];
-      int[] fuaddyr = new int[gc * gr];
+      PointF[] gridpoint = new PointF[cols * rows];
+      double[] distarray = new double[cols * rows];
+      int[] cells = new int[cols * rows];
       int[] newnum = new int[num]; // store of renumbered grid order
-      int f, cnt, set;
-      for (cnt = 0; cnt < gr; cnt++)
+      int cell, row, col;
+      for (row = 0; row < rows; row++)
       {
-        for (set = 0; set < gc; set++)
+        for (col = 0; col < cols; col++)
         {
-          f = gc * cnt + set;
-          fuaddyr[f] = f;
-          gridpoint[f].X = min_x + x_span * (set + 0.5f);
-          gridpoint[f].Y = min_y + y_span * (cnt + 0.5f);
+          cell = cols * row + col;
+          cells[cell] = cell;
+          gridpoint[cell].X = min_x + x_span * (col + 0.5f);
+          gridpoint[cell].Y = min_y + y_span * (row + 0.5f);
         }
       }
-      PointF striple = new PointF();
+      PointF center = new PointF();
       num = 0;
       foreach (var r in regions.Regions)
       {
-        striple.X = r.Location.X + r.Rect.Width / 2f;
-        striple.Y = r.Location.Y + r.Rect.Height / 2f;
+        center.X = r.Location.X + r.Rect.Width / 2f;
+        center.Y = r.Location.Y + r.Rect.Height / 2f;
         // evaluate distances from a fu center to each point
-        for (int q = 0; q < gc * gr; q++)
+        for (int q = 0; q < cols * rows; q++)
         {
-          distarray[q] = Math.Pow(gridpoint[q].X - striple.X, 2) + Math.Pow(gridpoint[q].Y - striple.Y, 2);
+          distarray[q] = Math.Pow(gridpoint[q].X - center.X, 2) + Math.Pow(gridpoint[q].Y - center.Y, 2);
         }
         // give the max for temporary deleted fu to exclude correlated grid
         double maxval = distarray.Max();
-        for (int h = 0; h < gc * gr; h++)
+        for (int h = 0; h < cols * rows; h++)
         {
-          if (fuaddyr[h] < 0) distarray[h] = maxval + 1;
+          if (cells[h] < 0) distarray[h] = maxval + 1;
         }
         double minval = distarray.Min();
-        f = Array.IndexOf(distarray, minval);
-        newnum[num] = fuaddyr[f];
-        fuaddyr[f] = -1;                       // exclude next time using -1
+        cell = Array.IndexOf(distarray, minval);
+        newnum[num] = cells[cell];
+        cells[cell] = -1;                       // exclude next time using -1
         num++;
       }
       int[] s = General.ArrayRenum(newnum, 1);
@@ -1433,15 +1432,15 @@ namespace SeedSpec
       buttonRenum.Enabled = true;
 
       DataGridViewComboBoxEditingControl combo = (DataGridViewComboBoxEditingControl)sender;
-      int rowcount = combo.EditingControlRowIndex;
-      int memcount = Int32.Parse(combo.SelectedItem.ToString());
-      int index = Array.IndexOf(memary, memcount);
-      int bac = memary[rowcount];
+      int row = combo.EditingControlRowIndex;
+      int chosen = Int32.Parse(combo.SelectedItem.ToString());
+      int index = Array.IndexOf(renumTo, chosen);
+      int prev = renumTo[row];
       allowEvent = false;
-      dataArea["dataAreaRenum", index].Value = bac.ToString();
+      dataArea["dataAreaRenum", index].Value = prev.ToString();
       allowEvent = true;
-      memary[rowcount] = memcount;
-      memary[index] = bac;
+      renumTo[row] = chosen;
+      renumTo[index] = prev;
     }
 
     void PredictGrid()        // find min/max extent of fu from regions, and predict the grid
@@ -1489,13 +1488,13 @@ namespace SeedSpec
       int j = Array.IndexOf(numary, sender);
       if (numary[j].Focused)
       {
-        int quan = regions.Count;
-        int now = (int)numary[j].Value;
-        int rev = (int)numary[1 - j].Value;
-        if (now * rev < quan)
+        int count = regions.Count;
+        int value = (int)numary[j].Value;
+        int other = (int)numary[1 - j].Value;
+        if (value * other < count)
         {
-          int ser = (int)Math.Ceiling((double)quan / now);
-          numary[1 - j].Value = ser;
+          int need = (int)Math.Ceiling((double)count / value);
+          numary[1 - j].Value = need;
         }
       }
       buttonAutoRenum.Enabled = true;
