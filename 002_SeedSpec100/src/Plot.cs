@@ -47,13 +47,13 @@ namespace SeedSpec
 			double p = rev ? 1 - (double)x / (width - 1) : (double)x / (width - 1) ;
 			p *= n - 1;
 			p = Math.Max(0, Math.Min(p, n - 1));		// the cursor dragged beyond the plot stays at its edge
-			double Scr_wave = wave[(int)p];
+			double cursorWave = wave[(int)p];
 
 			// set Y coordinate
-			double Scr_refl = (double)(100 * (height - 1 - y) / (double)(height - 1)) ;
+			double cursorRefl = 100 * (height - 1 - y) / (double)(height - 1) ;
 
 			// display
-			string strCoor = string.Format("( λ= {0:###0.0}, R= {1:##0.0} % )", Scr_wave, Scr_refl) ;
+			string strCoor = string.Format("( λ= {0:###0.0}, R= {1:##0.0} % )", cursorWave, cursorRefl) ;
 			labelCoor.Text = strCoor ;
 		}
 

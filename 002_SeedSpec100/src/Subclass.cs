@@ -86,8 +86,7 @@ namespace SeedSpec
 		/// - returns true if the user pressed OK-button
 		/// </summary>
 		public static bool ShowAlert(int num)
-		{	bool yesNo = true;
-			bool ret = false;
+		{	bool ret = false;
 
 			string[] mesg = new string[] 	// alert messages
 			{	"No appropriate hyperspectral image file (.hyp) is found.",
@@ -103,16 +102,16 @@ namespace SeedSpec
 			};
 
 			// Determine whether to display Yes or No button
-			bool[] Display = new bool[] 	// alert messages
+			bool[] question = new bool[] 	// alerts with OK and Cancel
 			{	false, false, false, false, false, false, true, false, true, true
 			};
-			bool flag = Display[num - 1];
+			bool isQuestion = question[num - 1];
 
 			// Display button according to the above
-			if( ! flag )
+			if( ! isQuestion )
 				ret = (MessageBox.Show(mesg[num - 1], Application.ProductName, MessageBoxButtons.OK,
 						MessageBoxIcon.Error) == DialogResult.OK);
-			else if( flag == yesNo )
+			else if( isQuestion )
 				ret = (MessageBox.Show(mesg[num - 1], Application.ProductName,
 						MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK);
 
