@@ -212,7 +212,7 @@ namespace SeedSpec
         public string HSDFile; // original file name
 
         // picture
-        public Bitmap MonoImage; // 24bitRGB pseudo color image
+        public Bitmap RgbImage; // 24bitRGB pseudo color image
         public Bitmap FiltImage; // 24bitRGB filtered image
         public Bitmap PickImage; // 8bit picked image (1, 254), black is removed
 
@@ -226,7 +226,7 @@ namespace SeedSpec
 
         #region Constructor
 
-        public HcDataset(string hsdfile, Bitmap monoImg, Bitmap filtImg, Bitmap pickImg, bool ellipse, int percent, double[] wavelength, LsRegionHSD regions)
+        public HcDataset(string hsdfile, Bitmap rgbImg, Bitmap filtImg, Bitmap pickImg, bool ellipse, int percent, double[] wavelength, LsRegionHSD regions)
         {
             GUID = Guid.NewGuid().ToString();
             DateCaptured = File.Exists(hsdfile) ?
@@ -236,7 +236,7 @@ namespace SeedSpec
             // no directory information
             HSDFile = Path.GetFileName(hsdfile);
 
-            MonoImage = monoImg;
+            RgbImage = rgbImg;
             FiltImage = filtImg;
             PickImage = pickImg;
 
@@ -257,16 +257,16 @@ namespace SeedSpec
         {
             // all data are available ? return true/false
             if (GUID == null) return false;
-            if (MonoImage == null) return false;
+            if (RgbImage == null) return false;
             if (FiltImage == null) return false;
-            if (MonoImage.Size != FiltImage.Size) return false;
-            if (PickImage != null && MonoImage.Size != PickImage.Size) return false;
+            if (RgbImage.Size != FiltImage.Size) return false;
+            if (PickImage != null && RgbImage.Size != PickImage.Size) return false;
             if (WaveLength == null) return false;
             if (Regions.Count == 0) return false;
 
             // All region are inside each image ?
-            int img_max_x = MonoImage.Width - 1;
-            int img_max_y = MonoImage.Height - 1;
+            int img_max_x = RgbImage.Width - 1;
+            int img_max_y = RgbImage.Height - 1;
 
             foreach (RegionHSD region in Regions.Regions)
             {
@@ -305,7 +305,7 @@ namespace SeedSpec
             // Save image
             try
             {
-                MonoImage.Save(rgbfile);
+                RgbImage.Save(rgbfile);
                 FiltImage.Save(filtfile);
                 if (PickImage != null) PickImage.Save(pickfile);
             }

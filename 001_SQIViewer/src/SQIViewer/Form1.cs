@@ -362,7 +362,7 @@ namespace SQIViewer {
             // Classify low SQI and high peak-to-base ratio pixels
             foreach (RegionHSD r in regions.Regions) {
                 LsPixelSQI list = r.SQIs;
-                double[] aveList = (isSmooth) ? list.AveSQIs : list.RawSQIs;
+                double[] sqiList = (isSmooth) ? list.AveSQIs : list.RawSQIs;
                 int count = list.Count;
 
                 foreach (PixelSQI pixel in list.Pixels) {
@@ -383,7 +383,7 @@ namespace SQIViewer {
                     imgSQI.SetPixel(x, y, color);
 
                     // paint classified image (peak-to-base ratio threshold)
-                    gray = aveList.Where(d => d <= maxSQI).Count() / (double)count; 
+                    gray = sqiList.Where(d => d <= maxSQI).Count() / (double)count; 
                     color = (gray >= ratioPix) ? Color.Magenta : lt;
                     imgClass.SetPixel(x, y, color);
                 }
