@@ -72,6 +72,12 @@ namespace Tests
             Ui.Drop(form, Path.Combine(dir, "cut.hyp"));
             Assert.Equal(new[] { "An unexpected I/O error occurred." }, alerts);
             Assert.False(Get<ToolStripMenuItem>("menuSaveImage").Enabled);
+
+            string header = Hyp.WriteShortHeader(dir);     // passes the check, fails in the load
+            alerts = Ui.Answer("OK");
+            Ui.Drop(form, header);
+            Assert.Equal(new[] { "An unexpected I/O error occurred." }, alerts);
+            File.WriteAllBytes(header, new byte[0]);        // the failed load let the file go
         }
 
         [Fact]
@@ -185,6 +191,7 @@ namespace Tests
             Assert.Equal(3, check(noLut));
             Assert.Equal(3, Themis.CheckHSDFile(Path.Combine(dir, "t.hyp"), 39));
             Assert.Equal(4, check(good.Take(100).ToArray()));
+            Assert.Equal(0, check(good));       // the cut file was let go: it can be written again
         }
 
         [Fact]

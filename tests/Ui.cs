@@ -155,5 +155,19 @@ namespace Tests
             File.WriteAllBytes(path, Bytes(60, 40, seeds));
             return path;
         }
+
+        /// <summary>
+        /// Six seeds under a header size that ends at the wavelength table, not after it; the file size agrees with it
+        /// </summary>
+        public static string WriteShortHeader(string dir)
+        {
+            byte[] bytes = Bytes(60, 40, Six);
+            Array.Resize(ref bytes, bytes.Length - 4 * Waves.Length - 32);
+            bytes[8] = 1344 % 256;
+            bytes[9] = 1344 / 256;
+            string path = Path.Combine(dir, "header.hyp");
+            File.WriteAllBytes(path, bytes);
+            return path;
+        }
     }
 }

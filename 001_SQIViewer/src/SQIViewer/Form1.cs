@@ -243,6 +243,8 @@ namespace SQIViewer {
 
             }
             catch (Exception) {
+                br.Close();
+                statProgress.Visible = false;
                 General.ShowAlert(1);
                 Enabled = true;
                 InitParams();
@@ -351,11 +353,15 @@ namespace SQIViewer {
 
             // Initialize SQI bitmap
             Brush bgBrush = new SolidBrush(bg);
+            imgFilt.Dispose();
             imgFilt = new Bitmap(width, height);
             Graphics gb = Graphics.FromImage(imgFilt);
             gb.FillRectangle(bgBrush, 0, 0, width, height);
+            gb.Dispose();
+            bgBrush.Dispose();
             Bitmap imgSQI = (Bitmap)imgFilt.Clone();
             Bitmap imgClass = (Bitmap)imgFilt.Clone();
+            imgFilt.Dispose();
 
             bool isSmooth = checkSmooth.Checked;
 
@@ -390,9 +396,13 @@ namespace SQIViewer {
             }
 
             buttonRedraw.Enabled = false;
+            Image[] replaced = { pictMono.Image, pictSQI.Image, pictClass.Image };
             pictMono.Image = imgMono;
             pictSQI.Image = imgSQI;
             pictClass.Image = imgClass;
+            foreach (Image img in replaced) {
+                if (img != null) img.Dispose();
+            }
         }
 
         /// <summary>
@@ -525,8 +535,11 @@ namespace SQIViewer {
                 SolidBrush brush = new SolidBrush(Color.FromName(color[i]));
                 Rectangle rect = new Rectangle((int)vars[i], 0, (int)vars[i + 1], height);
                 g.FillRectangle(brush, rect);
+                brush.Dispose();
             }
+            g.Dispose();
 
+            scaleImg.Dispose();
             scaleImg = bitmap;
             pictScaleSQI.Image = bitmap;
         }
@@ -560,8 +573,11 @@ namespace SQIViewer {
                 SolidBrush brush = new SolidBrush(Color.FromName(color[i]));
                 Rectangle rect = new Rectangle(0, 0, vars[i], height);
                 g.FillRectangle(brush, rect);
+                brush.Dispose();
             }
+            g.Dispose();
 
+            if (pictScaleRatio.Image != null) pictScaleRatio.Image.Dispose();
             pictScaleRatio.Image = bitmap;
         }
 

@@ -16,6 +16,8 @@ namespace SQIViewer
             Image<Gray, Byte> gray = src.Convert<Gray, Byte>();
 
             Image<Gray, Byte> bin = gray.ThresholdBinaryInv(new Gray(254), new Gray(255));
+            src.Dispose();
+            gray.Dispose();
 
             return bin;
         }
@@ -24,6 +26,7 @@ namespace SQIViewer
             Image<Gray, Byte> bin = CreateBinImage(image);
 
             Contour<Point> conts = bin.FindContours(CHAIN_APPROX_METHOD.CV_CHAIN_APPROX_SIMPLE, RETR_TYPE.CV_RETR_EXTERNAL);
+            bin.Dispose();
 
             return conts;
         }

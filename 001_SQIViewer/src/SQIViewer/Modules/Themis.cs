@@ -17,7 +17,7 @@ namespace SQIViewer
 
             int nBytesOff, SamplesPerFrame, FramesPerPkt, nLUTEntries;
             bool LUTValid;
-            BinaryReader data;
+            BinaryReader data = null;
 
             try
             {
@@ -44,6 +44,7 @@ namespace SQIViewer
             }
             catch (Exception)
             {
+                if (data != null) data.Close();
                 return 4;
             }
 
