@@ -149,6 +149,11 @@ namespace Tests
             var alerts = Ui.Answer("OK");
             Ui.Drop(form, Path.Combine(dir, "cut.hyp"));
             Assert.Equal(new[] { "An unexpected I/O error occurred." }, alerts);
+            string header = Hyp.WriteShortHeader(dir);     // passes the check, fails in the load
+            alerts = Ui.Answer("OK");
+            Ui.Drop(form, header);
+            Assert.Equal(new[] { "An unexpected I/O error occurred." }, alerts);
+            File.WriteAllBytes(header, new byte[0]);        // the failed load let the file go
 
             Ui.Drop(form, Hyp.Write(dir, "six.hyp", Hyp.Six));
             Click(10, 10);
@@ -308,6 +313,17 @@ namespace Tests
         }
 
         [Fact]
+        public void AutoRenumberSpreadsTheGridOverTheWholeExtent()
+        {
+            // areas across x 1..57: three columns of 18.67 px, whose middle one holds the higher area at 37.5
+            Track(new[] { new[] { 6, 14, 0 }, new[] { 37, 10, 0 }, new[] { 52, 14, 0 } }, 6, 14);
+            Get<NumericUpDown>("numCol").Value = 3;
+            Get<NumericUpDown>("numRow").Value = 1;
+            Ui.Raise(form, "buttonAutoRenum_Click");
+            Assert.Equal(new[] { new Point(1, 9), new Point(32, 5), new Point(47, 9) }, Regions.Regions.Select(r => r.Location));
+        }
+
+        [Fact]
         public void NextOnPageFourSavesTheDataset_AnExistingOutputIsRefused()
         {
             Track(Staggered, 40, 10);
@@ -361,6 +377,7 @@ namespace Tests
             Assert.Equal(3, Themis.CheckHSDFile(f, 452));
             File.WriteAllBytes(f, good.Take(100).ToArray());
             Assert.Equal(4, Themis.CheckHSDFile(f, 452));
+            File.WriteAllBytes(f, good);        // the cut file was let go: it can be written again
         }
 
         [Fact]

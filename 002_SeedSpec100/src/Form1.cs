@@ -399,6 +399,7 @@ namespace SeedSpec
       }
       catch (Exception)
       {
+        brd.Close();
         General.ShowAlert(4);
         this.Enabled = true;
         InitParams();
@@ -622,7 +623,11 @@ namespace SeedSpec
           g.DrawRectangle(pen, x, y, w, h);
           g.DrawString(r.Number.ToString(), font, brush, x, y + h);
         }
+        brush.Dispose();
+        pen.Dispose();
       }
+      g.Dispose();
+      font.Dispose();
       picture.pictHSD.Image = img;
     }
 
@@ -635,6 +640,8 @@ namespace SeedSpec
       Graphics g = Graphics.FromImage(image);
       Rectangle rect = new Rectangle(x, y, width, height);
       cur.Draw(g, rect);
+      g.Dispose();
+      cur.Dispose();
       return image;
     }
 
@@ -713,6 +720,13 @@ namespace SeedSpec
       gp.FillRectangle(brushWhite, 0, 0, xc, pictH);
       xc = (int)((lastWave - toRange) * (pictW - 1) / (lastWave - firstWave));
       gp.FillRectangle(brushWhite, pictW - xc, 0, pictW, pictH);
+      gm.Dispose();
+      gs.Dispose();
+      gp.Dispose();
+      penRed.Dispose();
+      penGray.Dispose();
+      penYellow.Dispose();
+      brushWhite.Dispose();
       plot.pictPlot.Image = imagePlot;
     }
     //
@@ -1337,8 +1351,8 @@ namespace SeedSpec
       int num = regions.Count;
       int cols = (int)numCol.Value;
       int rows = (int)numRow.Value;
-      float x_span = (max_x - min_x) / cols;
-      float y_span = (max_y - min_y) / rows;
+      float x_span = (max_x - min_x) / (float)cols;
+      float y_span = (max_y - min_y) / (float)rows;
 
       PointF[] gridpoint = new PointF[cols * rows];
       double[] distarray = new double[cols * rows];

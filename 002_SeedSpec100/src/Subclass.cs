@@ -220,7 +220,7 @@ namespace SeedSpec
 			int header, width, height, slice;
 			bool dataType;
 
-		    BinaryReader br;
+		    BinaryReader br = null;
 
 		    try
             {   br = new BinaryReader(File.Open(fname, FileMode.Open, FileAccess.Read, FileShare.Read));
@@ -240,7 +240,8 @@ namespace SeedSpec
                 br.Close();
             }
             catch (Exception)
-            {   return 4;  }    // 4: Data loss during reading
+            {   if (br != null) br.Close();
+                return 4;  }    // 4: Data loss during reading
 
 			FileInfo fInfo = new System.IO.FileInfo(fname);
 			long sizeByte = fInfo.Length;
@@ -332,6 +333,8 @@ namespace SeedSpec
 			Image<Bgr, Byte> imgColor = new Image<Bgr, Byte>(image);
 			Image<Gray, Byte> imgGray = imgColor.Convert<Gray, byte>() ;
 			Image<Gray, Byte> imgBinary = imgGray.ThresholdBinaryInv(new Gray(254), new Gray(255));
+			imgColor.Dispose();
+			imgGray.Dispose();
 			return imgBinary;
 		}
 
@@ -344,6 +347,7 @@ namespace SeedSpec
 			Image<Gray, Byte> imgBinary = CreateBinImage(image);
 			Contour<Point> cont = imgBinary.FindContours(Emgu.CV.CvEnum.CHAIN_APPROX_METHOD.CV_CHAIN_APPROX_SIMPLE,
 														Emgu.CV.CvEnum.RETR_TYPE.CV_RETR_EXTERNAL);
+			imgBinary.Dispose();
 			return cont;
 		}
 
